@@ -73,8 +73,7 @@ public class GameController : MonoBehaviour
     }
 
     /// <summary>
-    /// Cycles the three-dot label forever by restarting itself; nothing here stops it when the menu
-    /// returns, and each OnPlay adds another copy.
+    /// Cycles the three-dot label by restarting itself until Counter returns to the menu.
     /// </summary>
     IEnumerator UpdateLoadText()
     {
@@ -112,13 +111,13 @@ public class GameController : MonoBehaviour
         {
             // Resetting timer lets the next OnPlay run the full countdown again.
             timer = 0;
+            StopAllCoroutines();
             ChangePanel(MenuPanel);
         }
     }
 
     /// <summary>
-    /// Shows an interstitial every delay seconds and re-schedules while timer has not passed
-    /// crushDelay, so one more Show can follow the return to the menu.
+    /// Shows an interstitial every delay seconds until Counter returns to the menu.
     /// </summary>
     IEnumerator ShowAppodeal(int delay)
     {

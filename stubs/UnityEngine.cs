@@ -80,6 +80,11 @@ namespace UnityEngine
             if (routine.MoveNext())
                 waiting.Add(new Waiting { owner = this, routine = routine });
         }
+
+        public void StopAllCoroutines()
+        {
+            waiting.RemoveAll(w => w.owner == this);
+        }
     }
 }
 

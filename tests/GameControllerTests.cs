@@ -30,16 +30,20 @@ public class GameControllerTests
     }
 
     [Fact]
-    public void PlayShowsLoadingWithAdsThenReturnsToMenu()
+    public void PlayShowsLoadingWithAdsThenStaysOnMenu()
     {
         Scene scene = new Scene();
         string[] texts = { "Loading..", "Loading...", "Loading.", "Loading.." };
-        scene.Press("Play");
-        for (int second = 0; second < 5; second++)
+        for (int play = 0; play < 2; play++)
         {
-            Assert.Equal(second < 4 ? "Load " + texts[second] + " " + scene.BackgroundImage.sprite.name : "Menu", scene.Status());
-            Assert.Equal(Math.Min(second + 1, 4) / 2, output.ToString().Split("ad type 3").Length - 1);
-            scene.Press("");
+            scene.Press("Play");
+            for (int second = 0; second < 9; second++)
+            {
+                Assert.Equal(second < 4 ? "Load " + texts[second] + " " + scene.BackgroundImage.sprite.name : "Menu", scene.Status());
+                Assert.Equal(play * 2 + Math.Min(second + 1, 4) / 2, output.ToString().Split("ad type 3").Length - 1);
+                scene.Press("");
+            }
+            Assert.Equal("Loading..", scene.LoadText.text);
         }
         Assert.Contains("ad type 8, key YOUR_APPODEAL_APP_KEY", output.ToString());
         Assert.Contains("Analytics: Load/Load", output.ToString());
