@@ -138,8 +138,7 @@ public class GameController : MonoBehaviour
     {
         if (loadProgress <= treshold)
         {
-            int random = Random.Range(valueMin, valueMax);
-            loadProgress += random;
+            loadProgress += Random.Range(valueMin, valueMax);
 
             LoadText.text = text + " " + loadProgress + "%";
         }
